@@ -1,0 +1,7 @@
+namespace covoiturage.modele
+{
+    public class OffreDepartDomicile : Offre
+    {
+        public string[] ramassages { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace covoiturage.modele
+{
+    public class OffreDepartEntreprise : Offre
+    {
+    }
+}
