@@ -17,9 +17,9 @@ namespace Microsoft.Phone.Controls
         public SupportedPageOrientation SupportedOrientations { get; set; }
         public PageOrientation Orientation { get; set; }
 
-        public PhoneApplicationPage()
+        static PhoneApplicationPage()
         {
-            // The phone's theme gives these to every page before its XAML is read.
+            // The phone's theme gives these to every page of the application.
             ResourceDictionary theme = new ResourceDictionary();
             theme["PhoneFontFamilyNormal"] = new FontFamily("Segoe UI");
             theme["PhoneFontSizeNormal"] = 20.0;
@@ -27,7 +27,7 @@ namespace Microsoft.Phone.Controls
             theme["PhoneTextNormalStyle"] = styleTexte(20.0);
             theme["PhoneTextTitle1Style"] = styleTexte(56.0);
             theme["PhoneTextLargeStyle"] = styleTexte(32.0);
-            Resources.MergedDictionaries.Add(theme);
+            Application.Current.Resources.MergedDictionaries.Add(theme);
         }
 
         static Style styleTexte(double taille)
