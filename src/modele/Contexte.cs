@@ -41,16 +41,12 @@ namespace covoiturage.modele
 
         public static List<OffreDepartEntreprise> getMesOffresDepartEntreprise(string idChauffeur)
        {
-           var lesOffres = lesOffresDepartEntreprise;
-           var lesOffresRetour = lesOffres.Where(o => o.chauffeur.id == idChauffeur).ToList();
-           return lesOffresRetour;
+           return lesOffresDepartEntreprise.Where(o => o.chauffeur.id == idChauffeur).ToList();
        }
 
         public static List<OffreDepartDomicile> getMesOffresDepartDomicile(string idChauffeur)
         {
-            var lesOffres = lesOffresDepartDomicile;
-            var lesOffresRetour = lesOffres.Where(o => o.chauffeur.id == idChauffeur).ToList();
-            return lesOffresRetour;
+            return lesOffresDepartDomicile.Where(o => o.chauffeur.id == idChauffeur).ToList();
         }
 
         private static Chauffeur getLeChauffeur(string id)
@@ -71,16 +67,12 @@ namespace covoiturage.modele
 
         public static List<OffreDepartEntreprise> getLesOffresDepartEntreprise(string jour)
         {
-            var lesOffres = lesOffresDepartEntreprise;
-            var lesOffresCherches = lesOffres.Where(o => o.jour==jour).ToList();
-            return lesOffresCherches;
+            return lesOffresDepartEntreprise.Where(o => o.jour==jour).ToList();
         }
 
         public static List<OffreDepartDomicile> getLesOffresDepartDomicile(string jour)
         {
-            var lesOffres = lesOffresDepartDomicile;
-            var lesOffresCherches = lesOffres.Where(o => o.jour == jour).ToList();
-            return lesOffresCherches;
+            return lesOffresDepartDomicile.Where(o => o.jour == jour).ToList();
         }
 
         #endregion
@@ -263,7 +255,7 @@ new Chauffeur() { id  ="5",
             };
 
 
-            var liste = new List<OffreDepartDomicile>()
+            _lesOffresDepartDomicile = new List<OffreDepartDomicile>()
             {
                 new OffreDepartDomicile() { id  ="1",
                                     chauffeur=getLeChauffeur("1"),
@@ -371,7 +363,6 @@ new Chauffeur() { id  ="5",
                                         }
                                       
 };
-            _lesOffresDepartDomicile = liste;
         }
         #endregion
         }
